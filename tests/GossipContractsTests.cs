@@ -79,9 +79,7 @@ public class GossipContractsTests {
     var delta = new GossipDeltaValue();
     delta.Entries.Add(new GossipDeltaValue.Types.GossipDeltaEntry { SequenceNumber = 1, Data = ByteString.CopyFromUtf8("x") });
     delta.Entries.Add(new GossipDeltaValue.Types.GossipDeltaEntry { SequenceNumber = 2, Data = ByteString.CopyFrom(0, 255) });
-    var read = GossipDeltaValue.Parser.ParseFrom(delta.ToByteArray());
-    Assert.Equal(delta, read);
-    Assert.Equal(new long[] { 1, 2 }, read.Entries.Select(e => e.SequenceNumber));
+    Assert.Equal(delta, GossipDeltaValue.Parser.ParseFrom(delta.ToByteArray()));
   }
 
   [Fact]
