@@ -85,7 +85,7 @@ public class GossipContractsTests {
   [Fact]
   public void MalformedBytesAndWrongAnyTypeAreRefused() {
     Assert.Throws<InvalidProtocolBufferException>(() => GossipRequest.Parser.ParseFrom(new byte[] { 0x0a, 0x05, 0x01 }));
-    var value = GossipKeyValue.Parser.ParseFrom(State("a", 1, "up").Members["a"].Values["topology"].ToByteArray());
+    var value = State("a", 1, "up").Members["a"].Values["topology"];
     Assert.Throws<InvalidProtocolBufferException>(() => value.Value.Unpack<Int64Value>());
   }
 }
