@@ -40,7 +40,7 @@ public class GossipContractsTests {
     var registry = TypeRegistry.FromFiles(GossipContractsReflection.Descriptor, StringValue.Descriptor.File);
     var json = new JsonFormatter(new JsonFormatter.Settings(false, registry)).Format(request);
     var parsed = new JsonParser(new JsonParser.Settings(10, registry)).Parse<GossipRequest>(json);
-    Assert.Equal(GossipRequest.Parser.ParseFrom(request.ToByteArray()), parsed);
+    Assert.Equal(request, parsed);
   }
 
   [Fact]
